@@ -289,6 +289,56 @@ namespace ProductRegistration
             return null;
         }
 
+        /// <summary>
+        /// The licence-file text: a License root with one child element per field that is set, in
+        /// the class's order. Flags such as "EXPIRE=2027-01-31;OCR=1" become
+        /// &lt;Flag Name="EXPIRE"&gt;2027-01-31&lt;/Flag&gt; children, the form CheckExpiredTag reads.
+        /// </summary>
+        public string GetXMLFromLicense(License license)
+        {
+            StringWriterWithEncoding text = new StringWriterWithEncoding(Encoding.UTF8);
+            XmlWriterSettings settings = new XmlWriterSettings();
+            settings.Indent = true;
+            XmlWriter writer = XmlWriter.Create(text, settings);
+
+            writer.WriteStartElement("License");
+            WriteLicenseElement(writer, "Assembly", license.Assembly);
+            WriteLicenseElement(writer, "Version", license.Version);
+            WriteLicenseElement(writer, "SerialNumber", license.SerialNumber);
+            WriteLicenseElement(writer, "Name", license.Name);
+            WriteLicenseElement(writer, "Expiration", license.Expiration);
+            WriteLicenseElement(writer, "WebDeployUrl", license.WebDeployUrl);
+            if (license.Flags != null)
+            {
+                foreach (string flag in license.Flags.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] parts = flag.Split(new char[] { '=' }, 2);
+                    writer.WriteStartElement("Flag");
+                    writer.WriteAttributeString("Name", parts[0]);
+                    writer.WriteString(parts.Length > 1 ? parts[1] : "");
+                    writer.WriteEndElement();
+                }
+            }
+            WriteLicenseElement(writer, "MachineID", license.MachineID);
+            if (license.ServerCPUs != 0)
+                WriteLicenseElement(writer, "ServerCPUs", license.ServerCPUs.ToString(CultureInfo.InvariantCulture));
+            WriteLicenseElement(writer, "ServerIP", license.ServerIP);
+            WriteLicenseElement(writer, "TiedAssembly", license.TiedAssembly);
+            WriteLicenseElement(writer, "Signature", license.Signature);
+            WriteLicenseElement(writer, "MachineName", license.MachineName);
+            WriteLicenseElement(writer, "UserName", license.UserName);
+            WriteLicenseElement(writer, "PublicKey", license.PublicKey);
+            writer.WriteEndElement();
+            writer.Close();
+            return text.ToString();
+        }
+
+        private static void WriteLicenseElement(XmlWriter writer, string name, string value)
+        {
+            if (value != null)
+                writer.WriteElementString(name, value);
+        }
+
         #region private class StringWriterWithEncoding
       
         /// <summary>
@@ -451,7 +501,7 @@ namespace ProductRegistration
 
             try
             {
-	            req = WebRequest.Create("https://www.vendor.example/Services/ProductActivation/ProductActivation.asmx");
+	            req = WebRequest.Create(ProductActivationWizard.Properties.Settings.Default.AtalasoftToolkitActivation_com_atalasoft_ProductActivation);
 	            if (_proxy != null)
                     req.Proxy = _proxy;
 

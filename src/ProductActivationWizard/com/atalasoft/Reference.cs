@@ -5,6 +5,134 @@ namespace ProductActivationWizard.com.atalasoft {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.ComponentModel;
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="ProductActivationSoap", Namespace="http://www.atalasoft.com/services/")]
+    public partial class ProductActivation : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        private System.Threading.SendOrPostCallback ActivateProductOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback ActivateProductKeyFileOperationCompleted;
+        
+        private System.Threading.SendOrPostCallback EmailEvaluationLicense_v2OperationCompleted;
+        
+        /// <remarks/>
+        public ProductActivation() {
+            this.Url = global::ProductActivationWizard.Properties.Settings.Default.AtalasoftToolkitActivation_com_atalasoft_ProductActivation;
+        }
+        
+        /// <remarks/>
+        public event ActivateProductCompletedEventHandler ActivateProductCompleted;
+        
+        /// <remarks/>
+        public event ActivateProductKeyFileCompletedEventHandler ActivateProductKeyFileCompleted;
+        
+        /// <remarks/>
+        public event EmailEvaluationLicense_v2CompletedEventHandler EmailEvaluationLicense_v2Completed;
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.atalasoft.com/services/ActivateProduct", RequestNamespace="http://www.atalasoft.com/services/", ResponseNamespace="http://www.atalasoft.com/services/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public License[] ActivateProduct(ProductRegistrationInfo info) {
+            object[] results = this.Invoke("ActivateProduct", new object[] {
+                        info});
+            return ((License[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public void ActivateProductAsync(ProductRegistrationInfo info) {
+            if ((this.ActivateProductOperationCompleted == null)) {
+                this.ActivateProductOperationCompleted = new System.Threading.SendOrPostCallback(this.OnActivateProductOperationCompleted);
+            }
+            this.InvokeAsync("ActivateProduct", new object[] {
+                        info}, this.ActivateProductOperationCompleted, null);
+        }
+        
+        private void OnActivateProductOperationCompleted(object arg) {
+            if ((this.ActivateProductCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ActivateProductCompleted(this, new ActivateProductCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.atalasoft.com/services/ActivateProductKeyFile", RequestNamespace="http://www.atalasoft.com/services/", ResponseNamespace="http://www.atalasoft.com/services/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public License[] ActivateProductKeyFile(string keyFile, ProductRegistrationInfo info) {
+            object[] results = this.Invoke("ActivateProductKeyFile", new object[] {
+                        keyFile,
+                        info});
+            return ((License[])(results[0]));
+        }
+        
+        /// <remarks/>
+        public void ActivateProductKeyFileAsync(string keyFile, ProductRegistrationInfo info) {
+            if ((this.ActivateProductKeyFileOperationCompleted == null)) {
+                this.ActivateProductKeyFileOperationCompleted = new System.Threading.SendOrPostCallback(this.OnActivateProductKeyFileOperationCompleted);
+            }
+            this.InvokeAsync("ActivateProductKeyFile", new object[] {
+                        keyFile,
+                        info}, this.ActivateProductKeyFileOperationCompleted, null);
+        }
+        
+        private void OnActivateProductKeyFileOperationCompleted(object arg) {
+            if ((this.ActivateProductKeyFileCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.ActivateProductKeyFileCompleted(this, new ActivateProductKeyFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.atalasoft.com/services/EmailEvaluationLicense_v2", RequestNamespace="http://www.atalasoft.com/services/", ResponseNamespace="http://www.atalasoft.com/services/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public LoginResult EmailEvaluationLicense_v2(string email, string password, string assembly, string flag, string edition, ProductRegistrationInfo info) {
+            object[] results = this.Invoke("EmailEvaluationLicense_v2", new object[] {
+                        email,
+                        password,
+                        assembly,
+                        flag,
+                        edition,
+                        info});
+            return ((LoginResult)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void EmailEvaluationLicense_v2Async(string email, string password, string assembly, string flag, string edition, ProductRegistrationInfo info) {
+            if ((this.EmailEvaluationLicense_v2OperationCompleted == null)) {
+                this.EmailEvaluationLicense_v2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnEmailEvaluationLicense_v2OperationCompleted);
+            }
+            this.InvokeAsync("EmailEvaluationLicense_v2", new object[] {
+                        email,
+                        password,
+                        assembly,
+                        flag,
+                        edition,
+                        info}, this.EmailEvaluationLicense_v2OperationCompleted, null);
+        }
+        
+        private void OnEmailEvaluationLicense_v2OperationCompleted(object arg) {
+            if ((this.EmailEvaluationLicense_v2Completed != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.EmailEvaluationLicense_v2Completed(this, new EmailEvaluationLicense_v2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.4927")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.atalasoft.com/services/")]
+    public enum LoginResult {
+        
+        /// <remarks/>
+        Success,
+        
+        /// <remarks/>
+        IncorrectPassword,
+        
+        /// <remarks/>
+        NoEmail,
+    }
 
     
     /// <remarks/>
@@ -438,4 +566,16 @@ namespace ProductActivationWizard.com.atalasoft {
             }
         }
     }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
+    public delegate void ActivateProductCompletedEventHandler(object sender, ActivateProductCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
+    public delegate void ActivateProductKeyFileCompletedEventHandler(object sender, ActivateProductKeyFileCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
+    public delegate void EmailEvaluationLicense_v2CompletedEventHandler(object sender, EmailEvaluationLicense_v2CompletedEventArgs e);
 }
