@@ -98,6 +98,14 @@ namespace ProductRegistration.Tests
             version = "2.0";
             Assert.Null(_client.GetRegistryFolder(Product, false, ref version));
             Assert.Null(_client.GetRegistryFolder(Product + "Missing", false, ref version));
+
+            // A version that isn't installed gives way to the one that is, even when that is the
+            // only subkey.
+            foreach (string other in new string[] { "3.5", "7,1", "2.0" })
+                Registry.LocalMachine.DeleteSubKey(@"Software\Atalasoft\" + Product + @"\" + other);
+            version = "8.0";
+            Assert.Equal("folder 7.0", _client.GetRegistryFolder(Product, false, ref version));
+            Assert.Equal("7.0", version);
         }
 
         [Fact]

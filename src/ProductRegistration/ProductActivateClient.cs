@@ -647,9 +647,9 @@ namespace ProductRegistration
                     return null;
                 }
                   
-                // Reached when the requested version has no subkey. version is replaced by any key
-                // scoring above the first subkey, and null is returned if the result still cannot
-                // be opened.
+                // Reached when the requested version has no subkey. version is replaced by the first
+                // subkey, or by any key scoring above it, and null is returned if the result still
+                // cannot be opened.
                 RegistryKey subKey = regKey.OpenSubKey(version);
             
                 if (subKey == null)
@@ -660,6 +660,7 @@ namespace ProductRegistration
                         double biggestKeyName = 0;
                         if (!Double.TryParse(versions[0], NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out biggestKeyName))
                             return null;
+                        version = versions[0];
                         if (oldVersion && biggestKeyName > 4)
                             biggestKeyName = 4;
                         foreach (string str in versions)
@@ -763,7 +764,7 @@ namespace ProductRegistration
             {
                 version.Major = (versionInfo.ProductMajorPart > tagMajor)
                     ? versionInfo.ProductMajorPart : tagMajor;
-                version.Minor = (versionInfo.ProductMinorPart > tagMinor)
+                version.Minor = (versionInfo.ProductMajorPart > tagMajor || (versionInfo.ProductMajorPart == tagMajor && versionInfo.ProductMinorPart > tagMinor))
                     ? versionInfo.ProductMinorPart : tagMinor;
                 version.Build = versionInfo.ProductBuildPart;
                 version.Revision = versionInfo.ProductPrivatePart;
