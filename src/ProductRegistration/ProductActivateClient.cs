@@ -228,8 +228,7 @@ namespace ProductRegistration
                         else
                             if (node2.Name == "Flag" && node2.Attributes != null)
                             {
-                                int j = node2.Attributes.Count;
-                                for (int i = 0; i < j; i++)
+                                for (int i = 0; i < node2.Attributes.Count; i++)
                                 {
                                     if (node2.Attributes[i].Value.ToUpper() == "EXPIRE")
                                     {
@@ -535,8 +534,7 @@ namespace ProductRegistration
         /// </summary>
         public string ProductNameFromAssembly(string assembly) 
         {
-            string temp = assembly;
-            switch (temp) {
+            switch (assembly) {
                 case "Atalasoft.PdfDoc":
                     return "DotImage";
                 case "Atalasoft.DotTwain":
@@ -716,9 +714,8 @@ namespace ProductRegistration
                 assembly = "Atalasoft.dotImage.dll";
             }
 
-            FileVersionInfo versionInfo = null;
             string tagVer = null;
-            versionInfo = GetFileVersionFromAssembly(GetRegistryFolder(product, oldVersion, ref tagVer), assembly);
+            FileVersionInfo versionInfo = GetFileVersionFromAssembly(GetRegistryFolder(product, oldVersion, ref tagVer), assembly);
             if (isDotTwain)
             {
                 // For DotTwain, if the version is below 5, look in the DotTwain install folder instead
