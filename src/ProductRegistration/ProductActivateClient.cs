@@ -221,18 +221,18 @@ namespace ProductRegistration
             {
                 if (node.Name == "License")
                 {
-                    foreach (XmlNode node2 in node.ChildNodes)
+                    foreach (XmlNode child in node.ChildNodes)
                     {
-                        if (node2.Name == "SerialNumber")
-                            serial = node2.InnerText;
+                        if (child.Name == "SerialNumber")
+                            serial = child.InnerText;
                         else
-                            if (node2.Name == "Flag" && node2.Attributes != null)
+                            if (child.Name == "Flag" && child.Attributes != null)
                             {
-                                for (int i = 0; i < node2.Attributes.Count; i++)
+                                for (int i = 0; i < child.Attributes.Count; i++)
                                 {
-                                    if (node2.Attributes[i].Value.ToUpper() == "EXPIRE")
+                                    if (child.Attributes[i].Value.ToUpper() == "EXPIRE")
                                     {
-                                        expireDate = node2.InnerText;
+                                        expireDate = child.InnerText;
                                         break;
                                     }
                                 }
@@ -275,11 +275,11 @@ namespace ProductRegistration
             {
                 if (node.Name == "License")
                 {
-                    foreach (XmlNode node2 in node.ChildNodes) 
+                    foreach (XmlNode child in node.ChildNodes) 
                     {
-                        if (node2.Name.ToUpper() == name.ToUpper())
+                        if (child.Name.ToUpper() == name.ToUpper())
                         {
-                            return node2.InnerText;
+                            return child.InnerText;
                         }
                     }
                 }
@@ -598,14 +598,14 @@ namespace ProductRegistration
         /// Tries HKLM\Software\Atalasoft\&lt;name&gt; first, then the Wow6432Node view used by
         /// 32-bit installs on 64-bit Windows. Returns null when no base path is found.
         /// </summary>
-        public string GetRegistryFolder(string assembly, bool oldVersion, ref string version)
+        public string GetRegistryFolder(string productName, bool oldVersion, ref string version)
         {
-            string s = @"Software\Atalasoft\" + assembly;
-            RegistryKey regKey = Registry.LocalMachine.OpenSubKey(s);
+            string keyPath = @"Software\Atalasoft\" + productName;
+            RegistryKey regKey = Registry.LocalMachine.OpenSubKey(keyPath);
             if (regKey == null)
             {
-                s = @"Software\Wow6432Node\Atalasoft\" + assembly;
-                regKey = Registry.LocalMachine.OpenSubKey(s);
+                keyPath = @"Software\Wow6432Node\Atalasoft\" + productName;
+                regKey = Registry.LocalMachine.OpenSubKey(keyPath);
             }
 
             if (regKey != null)
@@ -617,7 +617,7 @@ namespace ProductRegistration
                     // is read but 7,0 and 7.0.1 are skipped. With oldVersion anything above 4
                     // scores 4 and the first such key in enumeration order is kept. Example: keys
                     // 3.5, 5.0 and 7.0 score 3.5, 4 and 4, so 5.0 is chosen.
-                    double biggestKeyName = 0;
+                    double biggestKeyNumber = 0;
 
                     foreach (string str in versions)
                     {
@@ -626,9 +626,9 @@ namespace ProductRegistration
                             continue;
                         if (oldVersion && thisNumber > 4)
                             thisNumber = 4;
-                        if (thisNumber > biggestKeyName)
+                        if (thisNumber > biggestKeyNumber)
                         {
-                            biggestKeyName = thisNumber;
+                            biggestKeyNumber = thisNumber;
                             version = str;
                         }
                     }
@@ -655,12 +655,12 @@ namespace ProductRegistration
                     string[] versions = regKey.GetSubKeyNames();
                     if (versions != null && versions.Length > 0)
                     {
-                        double biggestKeyName = 0;
-                        if (!Double.TryParse(versions[0], NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out biggestKeyName))
+                        double biggestKeyNumber = 0;
+                        if (!Double.TryParse(versions[0], NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out biggestKeyNumber))
                             return null;
                         version = versions[0];
-                        if (oldVersion && biggestKeyName > 4)
-                            biggestKeyName = 4;
+                        if (oldVersion && biggestKeyNumber > 4)
+                            biggestKeyNumber = 4;
                         foreach (string str in versions)
                         {
                             double thisNumber = 0;
@@ -668,9 +668,9 @@ namespace ProductRegistration
                                 continue;
                             if (oldVersion && thisNumber > 4)
                                 thisNumber = 4;
-                            if (thisNumber > biggestKeyName)
+                            if (thisNumber > biggestKeyNumber)
                             {
-                                biggestKeyName = thisNumber;
+                                biggestKeyNumber = thisNumber;
                                 version = str;
                             }
                         }
@@ -694,10 +694,10 @@ namespace ProductRegistration
             return null;
         }
 
-        private string GetRegistryFolder(string assembly, bool oldVersion)
+        private string GetRegistryFolder(string productName, bool oldVersion)
         {
             string version = null;
-            return GetRegistryFolder(assembly, oldVersion, ref version);
+            return GetRegistryFolder(productName, oldVersion, ref version);
         }
 
         public AssemblyVersion GetVersionNumber(bool isDotTwain, bool oldVersion) 
@@ -736,10 +736,10 @@ namespace ProductRegistration
                     if (majorString.Length > 0)
                     {
                         tagMajor = int.Parse(majorString, CultureInfo.InvariantCulture);
-                        majorString = tagVer.Substring(index +1).Trim();
-                        if (majorString.Length > 0)
+                        string minorString = tagVer.Substring(index +1).Trim();
+                        if (minorString.Length > 0)
                         {
-                            tagMinor = int.Parse(majorString, CultureInfo.InvariantCulture);
+                            tagMinor = int.Parse(minorString, CultureInfo.InvariantCulture);
                             
                         }
                     }
