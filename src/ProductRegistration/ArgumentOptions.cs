@@ -51,7 +51,6 @@ namespace ProductRegistration
             ArrayList allargs = new ArrayList();
             String lookAt;
             String [] parts;
-            String[] parts2;
 
             foreach (String s in args)
             {
@@ -77,9 +76,9 @@ namespace ProductRegistration
                 }
                 else if (lookAt.IndexOf("version") == 1)
                 {
-                    parts2 = lookAt.Split(new char[] {'='},2);
+                    parts = lookAt.Split(new char[] {'='},2);
                     // The version is stored lower-cased.
-                    exitIfLicensedVersion = parts2[1];
+                    exitIfLicensedVersion = parts[1];
                 }
                 else
                 {
